@@ -95,15 +95,15 @@ namespace NetFlowGenerator
             // create the IP packet for this
             PacketDotNet.IPv4Packet ipPacket = new PacketDotNet.IPv4Packet(IPAddress, settings.CollectorEndPoint.Address);
             ipPacket.TimeToLive = 255;
-            ipPacket.Protocol = PacketDotNet.IPProtocolType.UDP;
+            ipPacket.Protocol = PacketDotNet.ProtocolType.Udp;
             PhysicalAddress hardwareSource = settings.MacAddress;
             PhysicalAddress hardwareDest = settings.GatewayMacAddress;
-            PacketDotNet.EthernetPacket ethernetPacket = new PacketDotNet.EthernetPacket(hardwareSource, hardwareDest, PacketDotNet.EthernetPacketType.None);
+            PacketDotNet.EthernetPacket ethernetPacket = new PacketDotNet.EthernetPacket(hardwareSource, hardwareDest, PacketDotNet.EthernetType.None);
             ipPacket.PayloadPacket = udpPacket;
             ethernetPacket.PayloadPacket = ipPacket;
             // The UDP checksum covers the IPv4 pseudo-header, so it is computed after the UDP
             // packet is placed inside the IP packet.
-            udpPacket.UpdateUDPChecksum();
+            udpPacket.UpdateUdpChecksum();
             ipPacket.UpdateIPChecksum();
 
             return ethernetPacket;
@@ -130,7 +130,7 @@ namespace NetFlowGenerator
                     PacketDotNet.EthernetPacket ethernetPacket = CreateEthernetPacket(this.OutputSettings,newUDPPacket);
 
                     // Compares the whole Ethernet frame, headers included, against m_iMTU.
-                    if (ethernetPacket.BytesHighPerformance.Length > m_iMTU)
+                    if (ethernetPacket.BytesSegment.Length > m_iMTU)
                     {
                         FragmentAndSendPacket(ethernetPacket, this.OutputSettings.OutputDevice);
                     }
@@ -190,7 +190,7 @@ namespace NetFlowGenerator
         }
         private static int sm_iFragmentedPacketId;
 
-        void FragmentAndSendPacket(PacketDotNet.EthernetPacket packet, SharpPcap.PcapDevice outputDevice)
+        void FragmentAndSendPacket(PacketDotNet.EthernetPacket packet, SharpPcap.LibPcap.PcapDevice outputDevice)
         {
         }
 

@@ -15,7 +15,7 @@ namespace NetFlowGenerator
 		private IPEndPoint				m_ipCollector;
 		private PhysicalAddress			m_paMacAddress;
 		private PhysicalAddress			m_paGatewayMacAddress;
-		private SharpPcap.LivePcapDevice			m_pdOutputDevice;
+		private SharpPcap.LibPcap.LibPcapLiveDevice			m_pdOutputDevice;
 		#endregion members
 
 		#region constructor
@@ -130,7 +130,7 @@ namespace NetFlowGenerator
 		/// <summary>
 		/// Gets or sets the network device that is used to send packets
 		/// </summary>
-		public SharpPcap.LivePcapDevice OutputDevice
+		public SharpPcap.LibPcap.LibPcapLiveDevice OutputDevice
 		{
 			get
 			{

@@ -19,10 +19,10 @@ namespace NetFlowGenerator
             sm_niNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
         }
 
-        private LivePcapDevice      m_pdDevice;
+        private SharpPcap.LibPcap.LibPcapLiveDevice      m_pdDevice;
         private NetworkInterface    m_niNetworkInterface;
 
-        public PcapDeviceListItem( LivePcapDevice device )
+        public PcapDeviceListItem( SharpPcap.LibPcap.LibPcapLiveDevice device )
         {
             this.m_pdDevice = device;
 
@@ -38,7 +38,7 @@ namespace NetFlowGenerator
             }
         }
 
-        public LivePcapDevice PcapDevice
+        public SharpPcap.LibPcap.LibPcapLiveDevice PcapDevice
         {
             get { return this.m_pdDevice; }
         }

@@ -73,9 +73,10 @@ namespace NetFlowGenerator {
 			GetBytes(iUptimeMs).CopyTo(bytes, iStartOfFlowSequence);
 			TimeSpan timespanNowSinceEpoch = DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1));
 			// Header seconds since 1970 are taken from UTC time, while uptime above is measured
-			// from local DateTime.Now.
+			// from local DateTime.Now. The nanoseconds are those past the whole second written
+			// before them: the ticks (100 ns each) past that second, times 100.
 			GetBytes(timespanNowSinceEpoch.TotalSeconds).CopyTo(bytes, iStartOfFlowSequence + 4);
-			GetBytes(timespanNowSinceEpoch.Ticks - timespanNowSinceEpoch.TotalMilliseconds * 10000).CopyTo(bytes, iStartOfFlowSequence + 8);
+			GetBytes((timespanNowSinceEpoch.Ticks % TimeSpan.TicksPerSecond) * 100).CopyTo(bytes, iStartOfFlowSequence + 8);
 			// The sequence field carries the total flow count before this packet, so FlowsSeen
 			// must only be advanced after it is written.
 			GetBytes(simulator.FlowsSeen).CopyTo(bytes, iStartOfFlowSequence + 12);
