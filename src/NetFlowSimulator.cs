@@ -190,8 +190,41 @@ namespace NetFlowGenerator
         }
         private static int sm_iFragmentedPacketId;
 
+        /// <summary>
+        /// Sends the frame's IP packet as IPv4 fragments (RFC 791), each in a frame of its own no
+        /// longer than m_iMTU. Every fragment's payload but the last is a multiple of 8 bytes; the
+        /// fragments share one Identification and keep the original header's addresses, protocol
+        /// and TTL. The UDP header, with the checksum of the whole datagram, goes in the first.
+        /// </summary>
         void FragmentAndSendPacket(PacketDotNet.EthernetPacket packet, SharpPcap.LibPcap.PcapDevice outputDevice)
         {
+            PacketDotNet.IPv4Packet ipPacket = (PacketDotNet.IPv4Packet)packet.PayloadPacket;
+            byte[] datagram = ipPacket.PayloadPacket.Bytes;
+            // Room for the IP payload once the Ethernet and IP headers are counted, in 8-byte units.
+            int iFragmentLength = (m_iMTU - packet.HeaderData.Length - PacketDotNet.IPv4Packet.HeaderMinimumLength) & ~7;
+            ushort iId = (ushort)Interlocked.Increment(ref sm_iFragmentedPacketId);
+
+            for (int iOffset = 0; iOffset < datagram.Length; iOffset += iFragmentLength)
+            {
+                int iLength = Math.Min(iFragmentLength, datagram.Length - iOffset);
+                byte[] fragmentData = new byte[iLength];
+                Array.Copy(datagram, iOffset, fragmentData, 0, iLength);
+
+                PacketDotNet.IPv4Packet fragment = new PacketDotNet.IPv4Packet(ipPacket.SourceAddress, ipPacket.DestinationAddress);
+                fragment.Protocol = ipPacket.Protocol;
+                fragment.TimeToLive = ipPacket.TimeToLive;
+                fragment.Id = iId;
+                fragment.FragmentOffset = iOffset / 8;
+                // More Fragments on all but the last.
+                fragment.FragmentFlags = (iOffset + iLength < datagram.Length) ? 1 : 0;
+                fragment.PayloadData = fragmentData;
+                fragment.UpdateCalculatedValues();
+                fragment.UpdateIPChecksum();
+
+                PacketDotNet.EthernetPacket ethernetPacket = new PacketDotNet.EthernetPacket(packet.SourceHardwareAddress, packet.DestinationHardwareAddress, packet.Type);
+                ethernetPacket.PayloadPacket = fragment;
+                ((SharpPcap.IInjectionDevice)outputDevice).SendPacket(ethernetPacket);
+            }
         }
 
         #endregion

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Net;
+using SharpPcap;
 using SharpPcap.LibPcap;
 using Xunit;
 
@@ -21,6 +24,65 @@ namespace NetFlowGenerator.Tests {
 			return new PcapDeviceListItem(SharpPcap.CaptureDeviceList.New().OfType<LibPcapLiveDevice>().First(d => d.Name == name));
 		}
 
+		/// <summary>
+		/// The IP frames that reach the peer while send runs, until a second passes with none.
+		/// </summary>
+		public static List<byte[]> CaptureOnPeer(Action send) {
+			LibPcapLiveDevice peer = Device(PeerDevice).PcapDevice;
+			peer.Open(DeviceModes.None, 200);
+			peer.Filter = "ip";
+			List<byte[]> frames = new List<byte[]>();
+			try {
+				send();
+				Stopwatch quiet = Stopwatch.StartNew();
+				while (quiet.ElapsedMilliseconds < 1000) {
+					PacketCapture capture;
+					if (peer.GetNextPacket(out capture) == GetPacketStatus.PacketRead) {
+						frames.Add(capture.GetPacket().Data);
+						quiet.Restart();
+					}
+				}
+			}
+			finally {
+				peer.Close();
+			}
+			return frames;
+		}
+
+		/// <summary>
+		/// The ones' complement sum of 16-bit words, folded: 0xFFFF over data that holds its own
+		/// valid checksum.
+		/// </summary>
+		public static int OnesComplementSum(byte[] data, int offset, int length, long sum) {
+			for (int i = 0; i < length; i += 2) {
+				sum += (data[offset + i] << 8) | (i + 1 < length ? data[offset + i + 1] : 0);
+			}
+			while (sum > 0xFFFF) {
+				sum = (sum & 0xFFFF) + (sum >> 16);
+			}
+			return (int)sum;
+		}
+
+		/// <summary>
+		/// Checks a UDP datagram's checksum over the IPv4 pseudo-header of the frame's addresses.
+		/// </summary>
+		public static void UdpChecksumIsValid(byte[] frame, byte[] datagram) {
+			long pseudoHeader = OnesComplementSum(frame, 14 + 12, 8, 17 + datagram.Length);
+			Assert.Equal(0xFFFF, OnesComplementSum(datagram, 0, datagram.Length, pseudoHeader));
+		}
+
+		/// <summary>
+		/// Checks a frame's Ethernet and IPv4 headers: to the collector's MAC and address, UDP, with
+		/// a valid header checksum.
+		/// </summary>
+		public static void IsIPv4ToTheCollector(byte[] frame) {
+			Assert.Equal(Device(PeerDevice).NetworkInterface.GetPhysicalAddress().GetAddressBytes(), frame.Take(6));
+			Assert.Equal(0x0800, ReadUInt16(frame, 12));
+			Assert.Equal(0xFFFF, OnesComplementSum(frame, 14, (frame[14] & 0x0F) * 4, 0));
+			Assert.Equal(17, frame[14 + 9]);
+			Assert.Equal(Collector.GetAddressBytes(), frame.Skip(14 + 16).Take(4));
+		}
+
 		public static Pair<T> Range<T>(T first, T second) {
 			return new Pair<T> { First = first, Second = second };
 		}
@@ -28,30 +90,29 @@ namespace NetFlowGenerator.Tests {
 		/// <summary>
 		/// A generator with every range set, each narrower than its field.
 		/// </summary>
-		public static Version5Generator RangedGenerator(ushort minimumCount, ushort maximumCount) {
-			return new Version5Generator {
-				Count = Range(minimumCount, maximumCount),
-				SourceIp = Range(IPAddress.Parse("10.1.0.250"), IPAddress.Parse("10.1.1.5")),
-				DestinationIp = Range(IPAddress.Parse("10.2.0.1"), IPAddress.Parse("10.2.0.9")),
-				NextHop = Range(IPAddress.Parse("10.3.0.1"), IPAddress.Parse("10.3.0.1")),
-				SourceSnmpInterface = Range<ushort>(1, 4),
-				DestinationSnmpInterface = Range<ushort>(5, 8),
-				PacketCount = Range<uint>(10, 20),
-				ByteCount = Range<uint>(1000, 70000),
-				UptimeStart = Range<uint>(100, 3000),
-				UptimeEnd = Range<uint>(10, 500),
-				SourcePort = Range<ushort>(1024, 1030),
-				DestinationPort = Range<ushort>(80, 81),
-				Padding1 = Range<byte>(0, 0),
-				TcpFlags = Range<byte>(2, 18),
-				TcpProtocol = Range<byte>(6, 17),
-				IpTos = Range<byte>(0, 8),
-				SourceSystemNumber = Range<ushort>(100, 200),
-				DestinationSystemNumber = Range<ushort>(300, 400),
-				SourceMask = Range<byte>(8, 24),
-				DestinationMask = Range<byte>(16, 32),
-				Padding2 = Range<ushort>(0, 0),
-			};
+		public static T RangedGenerator<T>(T generator, ushort minimumCount, ushort maximumCount) where T : Version5Generator {
+			generator.Count = Range(minimumCount, maximumCount);
+			generator.SourceIp = Range(IPAddress.Parse("10.1.0.250"), IPAddress.Parse("10.1.1.5"));
+			generator.DestinationIp = Range(IPAddress.Parse("10.2.0.1"), IPAddress.Parse("10.2.0.9"));
+			generator.NextHop = Range(IPAddress.Parse("10.3.0.1"), IPAddress.Parse("10.3.0.1"));
+			generator.SourceSnmpInterface = Range<ushort>(1, 4);
+			generator.DestinationSnmpInterface = Range<ushort>(5, 8);
+			generator.PacketCount = Range<uint>(10, 20);
+			generator.ByteCount = Range<uint>(1000, 70000);
+			generator.UptimeStart = Range<uint>(100, 3000);
+			generator.UptimeEnd = Range<uint>(10, 500);
+			generator.SourcePort = Range<ushort>(1024, 1030);
+			generator.DestinationPort = Range<ushort>(80, 81);
+			generator.Padding1 = Range<byte>(0, 0);
+			generator.TcpFlags = Range<byte>(2, 18);
+			generator.TcpProtocol = Range<byte>(6, 17);
+			generator.IpTos = Range<byte>(0, 8);
+			generator.SourceSystemNumber = Range<ushort>(100, 200);
+			generator.DestinationSystemNumber = Range<ushort>(300, 400);
+			generator.SourceMask = Range<byte>(8, 24);
+			generator.DestinationMask = Range<byte>(16, 32);
+			generator.Padding2 = Range<ushort>(0, 0);
+			return generator;
 		}
 
 		public static uint ReadUInt32(byte[] bytes, int offset) {

@@ -6,7 +6,7 @@ namespace NetFlowGenerator.Tests {
 	public class Version5Tests {
 		[Fact]
 		public void PacketCarriesTheHeaderAndRecordsWithinTheRanges() {
-			Version5Generator generator = TestLink.RangedGenerator(2, 6);
+			Version5Generator generator = TestLink.RangedGenerator(new Version5Generator(), 2, 6);
 			NetFlowSimulator simulator = new NetFlowSimulator();
 			simulator.Generator = generator;
 			simulator.IPAddress = IPAddress.Parse("10.9.8.7");
