@@ -241,7 +241,7 @@ namespace NetFlowGenerator
         }
         public bool Running
         {
-            get { return m_tThread == null; }
+            get { return m_tThread != null && m_tThread.IsAlive; }
         }
         public string Name
         {

@@ -173,7 +173,7 @@ namespace NetFlowGenerator {
             m_nfsSimulator.V5Header.EngineType = Byte.Parse(engineType.Text.Trim());
             m_nfsSimulator.V5Header.EngineId = Byte.Parse(engineId.Text.Trim());
             m_nfsSimulator.V5Header.SamplingMode = Byte.Parse(samplingMode.Text.Trim());
-            m_nfsSimulator.V5Header.SamplingInterval = Byte.Parse(samplingInterval.Text.Trim());
+            m_nfsSimulator.V5Header.SamplingInterval = UInt16.Parse(samplingInterval.Text.Trim());
         }
         #endregion
 
@@ -183,6 +183,8 @@ namespace NetFlowGenerator {
         /// boxes for that version.
         /// </summary>
         private void NetFlowSimulatorEditor_Load(object sender, EventArgs e) {
+            // Load runs at every ShowDialog, and the editor is shown again for each edit.
+            netFlowVersion.Items.Clear();
             foreach (FlowGenerator generator in m_listGenerators) {
                 netFlowVersion.Items.Add(generator);
             }
