@@ -9,6 +9,7 @@ namespace NetFlowGenerator {
 	/// network byte order. One generator is shared by every router of its version, each running on
 	/// its own thread, so every thread draws from a Random of its own.
 	/// </summary>
+	[Serializable]
 	public abstract class FlowGenerator {
 		[ThreadStatic]
 		private static Random sm_rRandom;

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using SharpPcap;
 using SharpPcap.LibPcap;
+using NetFlowGenerator.Properties;
 
 namespace NetFlowGenerator {
 
@@ -20,7 +21,7 @@ namespace NetFlowGenerator {
             InitializeComponent();
 
             m_listGenerators = new List<FlowGenerator> {
-                new Version5Generator(),
+                m_setSettings.Version5Generator,
                 new Version6Generator(),
                 new Version7Generator(),
                 new Version8Generator(),
@@ -30,12 +31,25 @@ namespace NetFlowGenerator {
             foreach (LibPcapLiveDevice device in CaptureDeviceList.Instance.OfType<LibPcapLiveDevice>()) {
                 networkDevice.Items.Add(new PcapDeviceListItem(device));
             }
+
+            // Each saved router gets back the generator of its version.
+            foreach (NetFlowSimulator simulator in m_setSettings.Simulators) {
+                simulator.Generator = m_listGenerators.First(generator => generator.Name == simulator.NetFlowVersion);
+                NetFlowSimulatorEditor editor = new NetFlowSimulatorEditor(m_listGenerators);
+                editor.Simulator = simulator;
+                AddRouter(simulator, editor);
+            }
         }
 
         /// <summary>
         /// One generator of each version, shared by the routers of that version.
         /// </summary>
         private List<FlowGenerator> m_listGenerators;
+
+        /// <summary>
+        /// Keeps the routers and the version 5 generator's ranges between runs.
+        /// </summary>
+        private Settings m_setSettings = new Settings();
 
         #region Routers
 
@@ -191,6 +205,9 @@ namespace NetFlowGenerator {
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e) {
             StopRouters();
+            m_setSettings.Simulators = Routers.Select(router => router.Generator).ToList();
+            m_setSettings.Version5Generator = (Version5Generator)m_listGenerators[0];
+            m_setSettings.Save();
         }
 
         #endregion

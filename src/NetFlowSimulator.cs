@@ -21,6 +21,8 @@ namespace NetFlowGenerator
 
         #region properties for the UI
 
+        // Not kept: the handlers are the listening window's.
+        [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
         private void NotifyPropertyChanged(string info)
         {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Net;
 
@@ -14,6 +15,15 @@ namespace NetFlowGenerator {
         }
 
         private List<FlowGenerator> m_listGenerators;
+
+        /// <summary>
+        /// The version 5 generator of the list, whose flow ranges the dialog edits.
+        /// </summary>
+        private Version5Generator Version5Generator {
+            get {
+                return m_listGenerators.OfType<Version5Generator>().First();
+            }
+        }
 
         protected NetFlowSimulator m_nfsSimulator = null;
         public NetFlowSimulator Simulator {
@@ -98,6 +108,25 @@ namespace NetFlowGenerator {
             return valid;
         }
 
+        /// <summary>
+        /// Both boxes must hold IP addresses; errors go onto the offending box.
+        /// </summary>
+        private bool ValidateIPAddressPair(TextBox first, TextBox second) {
+            bool valid = true;
+
+            foreach (TextBox textBox in new TextBox[] { first, second }) {
+                try {
+                    IPAddress.Parse(textBox.Text.Trim());
+                }
+                catch (Exception ex) {
+                    errorProvider.SetError(textBox, ex.Message);
+                    valid = false;
+                }
+            }
+
+            return valid;
+        }
+
         private bool ValidateValue<TValue>(TextBox textBox, TValue minimum, TValue maximum)
                 where TValue : IComparable {
             bool valid = true;
@@ -146,6 +175,29 @@ namespace NetFlowGenerator {
             // The interval fits its 14-bit field: 2^14 - 1 = 16383.
             valid &= ValidateValue<UInt16>(samplingInterval, 0, 16383);
 
+            // The version 5 flow ranges belong to the generator, which every version 5 router shares.
+            valid &= ValidateTextBoxPair<UInt16>(countFrom, countTo, 1, UInt16.MaxValue);
+            valid &= ValidateIPAddressPair(sourceIpFrom, sourceIpTo);
+            valid &= ValidateIPAddressPair(destinationIpFrom, destinationIpTo);
+            valid &= ValidateIPAddressPair(nextHopFrom, nextHopTo);
+            valid &= ValidateTextBoxPair<UInt16>(sourceSnmpInterfaceFrom, sourceSnmpInterfaceTo, UInt16.MinValue, UInt16.MaxValue);
+            valid &= ValidateTextBoxPair<UInt16>(destinationSnmpInterfaceFrom, destinationSnmpInterfaceTo, UInt16.MinValue, UInt16.MaxValue);
+            valid &= ValidateTextBoxPair<UInt32>(packetCountFrom, packetCountTo, UInt32.MinValue, UInt32.MaxValue);
+            valid &= ValidateTextBoxPair<UInt32>(byteCountFrom, byteCountTo, UInt32.MinValue, UInt32.MaxValue);
+            valid &= ValidateTextBoxPair<UInt32>(uptimeStartFrom, uptimeStartTo, UInt32.MinValue, UInt32.MaxValue);
+            valid &= ValidateTextBoxPair<UInt32>(uptimeEndFrom, uptimeEndTo, UInt32.MinValue, UInt32.MaxValue);
+            valid &= ValidateTextBoxPair<UInt16>(sourcePortFrom, sourcePortTo, UInt16.MinValue, UInt16.MaxValue);
+            valid &= ValidateTextBoxPair<UInt16>(destinationPortFrom, destinationPortTo, UInt16.MinValue, UInt16.MaxValue);
+            valid &= ValidateTextBoxPair<Byte>(padding1From, padding1To, Byte.MinValue, Byte.MaxValue);
+            valid &= ValidateTextBoxPair<Byte>(tcpFlagsFrom, tcpFlagsTo, Byte.MinValue, Byte.MaxValue);
+            valid &= ValidateTextBoxPair<Byte>(tcpProtocolFrom, tcpProtocolTo, Byte.MinValue, Byte.MaxValue);
+            valid &= ValidateTextBoxPair<Byte>(ipTosFrom, ipTosTo, Byte.MinValue, Byte.MaxValue);
+            valid &= ValidateTextBoxPair<UInt16>(sourceSystemNumberFrom, sourceSystemNumberTo, UInt16.MinValue, UInt16.MaxValue);
+            valid &= ValidateTextBoxPair<UInt16>(destinationSystemNumberFrom, destinationSystemNumberTo, UInt16.MinValue, UInt16.MaxValue);
+            valid &= ValidateTextBoxPair<Byte>(sourceMaskFrom, sourceMaskTo, Byte.MinValue, Byte.MaxValue);
+            valid &= ValidateTextBoxPair<Byte>(destinationMaskFrom, destinationMaskTo, Byte.MinValue, Byte.MaxValue);
+            valid &= ValidateTextBoxPair<UInt16>(padding2From, padding2To, UInt16.MinValue, UInt16.MaxValue);
+
             try {
                 ipAddressValue = IPAddress.Parse(ipAddress.Text.Trim());
             }
@@ -174,6 +226,32 @@ namespace NetFlowGenerator {
             m_nfsSimulator.V5Header.EngineId = Byte.Parse(engineId.Text.Trim());
             m_nfsSimulator.V5Header.SamplingMode = Byte.Parse(samplingMode.Text.Trim());
             m_nfsSimulator.V5Header.SamplingInterval = UInt16.Parse(samplingInterval.Text.Trim());
+
+            Version5Generator version5Generator = Version5Generator;
+            PopulatePairFromTextBoxes(countFrom, countTo, version5Generator.Count);
+            version5Generator.SourceIp.First = IPAddress.Parse(sourceIpFrom.Text.Trim());
+            version5Generator.SourceIp.Second = IPAddress.Parse(sourceIpTo.Text.Trim());
+            version5Generator.DestinationIp.First = IPAddress.Parse(destinationIpFrom.Text.Trim());
+            version5Generator.DestinationIp.Second = IPAddress.Parse(destinationIpTo.Text.Trim());
+            version5Generator.NextHop.First = IPAddress.Parse(nextHopFrom.Text.Trim());
+            version5Generator.NextHop.Second = IPAddress.Parse(nextHopTo.Text.Trim());
+            PopulatePairFromTextBoxes(sourceSnmpInterfaceFrom, sourceSnmpInterfaceTo, version5Generator.SourceSnmpInterface);
+            PopulatePairFromTextBoxes(destinationSnmpInterfaceFrom, destinationSnmpInterfaceTo, version5Generator.DestinationSnmpInterface);
+            PopulatePairFromTextBoxes(packetCountFrom, packetCountTo, version5Generator.PacketCount);
+            PopulatePairFromTextBoxes(byteCountFrom, byteCountTo, version5Generator.ByteCount);
+            PopulatePairFromTextBoxes(uptimeStartFrom, uptimeStartTo, version5Generator.UptimeStart);
+            PopulatePairFromTextBoxes(uptimeEndFrom, uptimeEndTo, version5Generator.UptimeEnd);
+            PopulatePairFromTextBoxes(sourcePortFrom, sourcePortTo, version5Generator.SourcePort);
+            PopulatePairFromTextBoxes(destinationPortFrom, destinationPortTo, version5Generator.DestinationPort);
+            PopulatePairFromTextBoxes(padding1From, padding1To, version5Generator.Padding1);
+            PopulatePairFromTextBoxes(tcpFlagsFrom, tcpFlagsTo, version5Generator.TcpFlags);
+            PopulatePairFromTextBoxes(tcpProtocolFrom, tcpProtocolTo, version5Generator.TcpProtocol);
+            PopulatePairFromTextBoxes(ipTosFrom, ipTosTo, version5Generator.IpTos);
+            PopulatePairFromTextBoxes(sourceSystemNumberFrom, sourceSystemNumberTo, version5Generator.SourceSystemNumber);
+            PopulatePairFromTextBoxes(destinationSystemNumberFrom, destinationSystemNumberTo, version5Generator.DestinationSystemNumber);
+            PopulatePairFromTextBoxes(sourceMaskFrom, sourceMaskTo, version5Generator.SourceMask);
+            PopulatePairFromTextBoxes(destinationMaskFrom, destinationMaskTo, version5Generator.DestinationMask);
+            PopulatePairFromTextBoxes(padding2From, padding2To, version5Generator.Padding2);
         }
         #endregion
 
@@ -197,6 +275,29 @@ namespace NetFlowGenerator {
                 samplingMode.Text = m_nfsSimulator.V5Header.SamplingMode.ToString();
                 samplingInterval.Text = m_nfsSimulator.V5Header.SamplingInterval.ToString();
             }
+
+            Version5Generator version5Generator = Version5Generator;
+            PopulateTextBoxesFromPair(countFrom, countTo, version5Generator.Count);
+            PopulateTextBoxesFromPair(sourceIpFrom, sourceIpTo, version5Generator.SourceIp);
+            PopulateTextBoxesFromPair(destinationIpFrom, destinationIpTo, version5Generator.DestinationIp);
+            PopulateTextBoxesFromPair(nextHopFrom, nextHopTo, version5Generator.NextHop);
+            PopulateTextBoxesFromPair(sourceSnmpInterfaceFrom, sourceSnmpInterfaceTo, version5Generator.SourceSnmpInterface);
+            PopulateTextBoxesFromPair(destinationSnmpInterfaceFrom, destinationSnmpInterfaceTo, version5Generator.DestinationSnmpInterface);
+            PopulateTextBoxesFromPair(packetCountFrom, packetCountTo, version5Generator.PacketCount);
+            PopulateTextBoxesFromPair(byteCountFrom, byteCountTo, version5Generator.ByteCount);
+            PopulateTextBoxesFromPair(uptimeStartFrom, uptimeStartTo, version5Generator.UptimeStart);
+            PopulateTextBoxesFromPair(uptimeEndFrom, uptimeEndTo, version5Generator.UptimeEnd);
+            PopulateTextBoxesFromPair(sourcePortFrom, sourcePortTo, version5Generator.SourcePort);
+            PopulateTextBoxesFromPair(destinationPortFrom, destinationPortTo, version5Generator.DestinationPort);
+            PopulateTextBoxesFromPair(padding1From, padding1To, version5Generator.Padding1);
+            PopulateTextBoxesFromPair(tcpFlagsFrom, tcpFlagsTo, version5Generator.TcpFlags);
+            PopulateTextBoxesFromPair(tcpProtocolFrom, tcpProtocolTo, version5Generator.TcpProtocol);
+            PopulateTextBoxesFromPair(ipTosFrom, ipTosTo, version5Generator.IpTos);
+            PopulateTextBoxesFromPair(sourceSystemNumberFrom, sourceSystemNumberTo, version5Generator.SourceSystemNumber);
+            PopulateTextBoxesFromPair(destinationSystemNumberFrom, destinationSystemNumberTo, version5Generator.DestinationSystemNumber);
+            PopulateTextBoxesFromPair(sourceMaskFrom, sourceMaskTo, version5Generator.SourceMask);
+            PopulateTextBoxesFromPair(destinationMaskFrom, destinationMaskTo, version5Generator.DestinationMask);
+            PopulateTextBoxesFromPair(padding2From, padding2To, version5Generator.Padding2);
         }
 
         /// <summary>
@@ -224,6 +325,7 @@ namespace NetFlowGenerator {
                     samplingInterval.Enabled = true;
                     samplingMode.Enabled = true;
                 }
+                version5Flows.Enabled = selectedGenerator is Version5Generator;
             }
         }
     }

@@ -12,6 +12,7 @@ namespace NetFlowGenerator {
 	/// Builds NetFlow version 5 export packets: a 24-byte header followed by Count fixed 48-byte
 	/// flow records, each field drawn from its configured Pair range.
 	/// </summary>
+	[Serializable]
 	public class Version5Generator : FlowGenerator {
 		private const ushort Version = 5;
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Configuration;
 using NetFlowGenerator.Version9;
 
@@ -48,6 +49,24 @@ namespace NetFlowGenerator.Properties
         public Template Version9Template5
         {
             get { return (Template)this["Version9Template5"]; }
+        }
+
+        [UserScopedSetting]
+        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
+        [DefaultSettingValue("")]
+        public List<NetFlowSimulator> Simulators
+        {
+            get { return (List<NetFlowSimulator>)this["Simulators"]; }
+            set { this["Simulators"] = value; }
+        }
+
+        [UserScopedSetting]
+        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
+        [DefaultSettingValue("")]
+        public Version5Generator Version5Generator
+        {
+            get { return (Version5Generator)this["Version5Generator"]; }
+            set { this["Version5Generator"] = value; }
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using SharpPcap;
 using SharpPcap.LibPcap;
 using Xunit;
@@ -83,6 +84,8 @@ namespace NetFlowGenerator.Tests {
 			Assert.Equal(Collector.GetAddressBytes(), frame.Skip(14 + 16).Take(4));
 		}
 
+		public static readonly string SettingsFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(Properties.Settings).Assembly.Location), "usersettings.config");
+
 		public static Pair<T> Range<T>(T first, T second) {
 			return new Pair<T> { First = first, Second = second };
 		}
@@ -115,6 +118,22 @@ namespace NetFlowGenerator.Tests {
 			return generator;
 		}
 
+		/// <summary>
+		/// The Router dialog's box names and texts for the generator's 21 ranges, such as
+		/// "countFrom", "1", "countTo", "3".
+		/// </summary>
+		public static string[] RangeTexts(Version5Generator generator) {
+			List<string> texts = new List<string>();
+			foreach (PropertyInfo property in typeof(Version5Generator).GetProperties().Where(p => p.PropertyType.Name == "Pair`1")) {
+				object pair = property.GetValue(generator);
+				string box = Char.ToLower(property.Name[0]) + property.Name.Substring(1);
+				texts.AddRange(new[] { box + "From", pair.GetType().GetProperty("First").GetValue(pair).ToString() });
+				texts.AddRange(new[] { box + "To", pair.GetType().GetProperty("Second").GetValue(pair).ToString() });
+			}
+			Assert.Equal(42, texts.Count / 2);
+			return texts.ToArray();
+		}
+
 		public static uint ReadUInt32(byte[] bytes, int offset) {
 			return (uint)(bytes[offset] << 24 | bytes[offset + 1] << 16 | bytes[offset + 2] << 8 | bytes[offset + 3]);
 		}
@@ -141,7 +160,7 @@ namespace NetFlowGenerator.Tests {
 			InRange((uint)count, g.Count.First, g.Count.Second);
 			Assert.Equal(24 + 48 * count, b.Length);
 			uint uptime = ReadUInt32(b, 4);
-			Assert.InRange(uptime, g.MinimumUptime, (uint)(DateTime.Now - simulator.StartedTime).TotalMilliseconds);
+			Assert.InRange(uptime, g.MinimumUptime, (uint)Math.Min(uint.MaxValue, (DateTime.Now - simulator.StartedTime).TotalMilliseconds));
 			double now = (DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
 			Assert.InRange((double)ReadUInt32(b, 8), now - 5, now);
 			Assert.InRange(ReadUInt32(b, 12), 0u, 999999999u);

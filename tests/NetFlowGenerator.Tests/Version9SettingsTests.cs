@@ -15,7 +15,7 @@ namespace NetFlowGenerator.Tests {
 	/// </summary>
 	public class Version9SettingsTests : IDisposable {
 		private readonly string m_sDefinitionsFile = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Version9FieldDefinitions.xml");
-		private readonly string m_sSettingsFile = Path.Combine(Path.GetDirectoryName(typeof(Settings).Assembly.Location), "usersettings.config");
+		private readonly string m_sSettingsFile = TestLink.SettingsFile;
 
 		public void Dispose() {
 			File.Delete(m_sDefinitionsFile);
