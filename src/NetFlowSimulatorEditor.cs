@@ -207,8 +207,8 @@ namespace NetFlowGenerator {
             }
 
 
-            // The Save button's DialogResult is OK, which would close the form. Setting None keeps
-            // it open so the marked boxes can be corrected.
+            // The Save button has no DialogResult: only the OK set at the end of this method closes
+            // the form. Returning here with None keeps it open so the marked boxes can be corrected.
             if (!valid) {
                 this.DialogResult = DialogResult.None;
                 return;
@@ -252,6 +252,7 @@ namespace NetFlowGenerator {
             PopulatePairFromTextBoxes(sourceMaskFrom, sourceMaskTo, version5Generator.SourceMask);
             PopulatePairFromTextBoxes(destinationMaskFrom, destinationMaskTo, version5Generator.DestinationMask);
             PopulatePairFromTextBoxes(padding2From, padding2To, version5Generator.Padding2);
+            this.DialogResult = DialogResult.OK;
         }
         #endregion
 

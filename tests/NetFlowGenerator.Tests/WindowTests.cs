@@ -126,18 +126,33 @@ namespace NetFlowGenerator.Tests {
 			string[] saved = { "intervalBetweenPackets", "250", "engineType", "7", "engineId", "8", "samplingMode", "2", "samplingInterval", "300" };
 			List<string> marked = new List<string>();
 
-			Answer<NetFlowSimulatorEditor>(() => editor.ShowDialog(), dialog => {
-				foreach (string[] value in bad) {
-					FillRouter(dialog, value);
-					Find<Button>(dialog, "saveButton").PerformClick();
-					marked.Add(String.Format("{0} marked {1}, open {2}", value[0], errors.GetError(Find<TextBox>(dialog, value[0])) != "", dialog.Visible && editor.Simulator == null));
-				}
-				marked.Add(String.Format("ranges {0} {1}", generator.Count.Second, generator.NextHop.First));
-				FillRouter(dialog, saved);
-				Find<Button>(dialog, "saveButton").PerformClick();
-			});
+			DialogResult result = DialogResult.None;
+			bool returned = false;
+			using (System.Windows.Forms.Timer later = new System.Windows.Forms.Timer()) {
+				// Each Save is judged on a later tick, once the dialog's own loop has run again.
+				int step = 0;
+				later.Interval = 50;
+				later.Tick += delegate {
+					if (step > 0) {
+						string name = bad[step - 1][0];
+						marked.Add(String.Format("{0} marked {1}, open {2}", name, errors.GetError(Find<TextBox>(editor, name)) != "", editor.Visible && !returned && editor.Simulator == null));
+					}
+					if (step < bad.Length) {
+						FillRouter(editor, bad[step]);
+					}
+					else {
+						later.Stop();
+						marked.Add(String.Format("ranges {0} {1}", generator.Count.Second, generator.NextHop.First));
+						FillRouter(editor, saved);
+					}
+					step++;
+					Find<Button>(editor, "saveButton").PerformClick();
+				};
+				Answer<NetFlowSimulatorEditor>(() => { result = editor.ShowDialog(); returned = true; }, dialog => later.Start());
+			}
 
 			Assert.Equal(bad.Select(value => value[0] + " marked True, open True").Concat(new[] { "ranges 0 " }), marked);
+			Assert.Equal(DialogResult.OK, result);
 			Assert.Equal(300, editor.Simulator.V5Header.SamplingInterval);
 			string[] expected = saved.Concat(TestLink.RangeTexts(Ranges)).ToArray();
 			Assert.Equal(expected, Shown(() => editor.ShowDialog(), expected));
