@@ -29,10 +29,12 @@ namespace NetFlowGenerator
 			m_ipCollector = collector;
 			m_pdOutputDevice = selectedDevice.PcapDevice;
 
-			// local MAC address of the selected network interface
-			PhysicalAddress mac = selectedDevice.NetworkInterface.GetPhysicalAddress();
+			// local MAC address of the selected network interface. A device that matches no system
+			// interface (pcap's "any", say) has none, nor addresses or gateways to look through.
+			NetworkInterface ni = selectedDevice.NetworkInterface;
+			PhysicalAddress mac = (ni != null) ? ni.GetPhysicalAddress() : PhysicalAddress.None;
 
-			IPInterfaceProperties i = selectedDevice.NetworkInterface.GetIPProperties();
+			IPInterfaceProperties i = (ni != null) ? ni.GetIPProperties() : null;
 			PhysicalAddress gwMac = PhysicalAddress.None;
 
             // if looping back to our machine
@@ -41,7 +43,7 @@ namespace NetFlowGenerator
                 gwMac = mac;   // just use our local mac address
                 Trace.WriteLine(string.Format("collector IP is the loopback address. sending to local MAC address = {0}", gwMac.ToString()));
             }
-            else if (i.UnicastAddresses.Count > 0)
+            else if (i != null && i.UnicastAddresses.Count > 0)
 			{
 				// look for a unicast address that's on the same subnet as the collector
 				foreach (UnicastIPAddressInformation a in i.UnicastAddresses)
@@ -82,10 +84,10 @@ namespace NetFlowGenerator
 			if (gwMac.Equals(PhysicalAddress.None))
 			{
 				// look up the default gateway
-				GatewayIPAddressInformationCollection gc = i.GatewayAddresses;
+				GatewayIPAddressInformationCollection gc = (i != null) ? i.GatewayAddresses : null;
 				// IPAddress.None stands for no gateway, and then the gateway lookup is skipped.
 				IPAddress gateway = IPAddress.None;
-				if (gc.Count > 0)
+				if (gc != null && gc.Count > 0)
 				{
 					// Only the first gateway is tried.
 					gateway = gc[0].Address;

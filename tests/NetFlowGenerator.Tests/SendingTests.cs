@@ -98,10 +98,14 @@ namespace NetFlowGenerator.Tests {
 
 			OutputSettings onSubnet = new OutputSettings(new IPEndPoint(TestLink.Collector, 2055), device);
 			OutputSettings beyond = new OutputSettings(new IPEndPoint(TestLink.BeyondGateway, 2055), device);
+			// pcap's "any" device matches no interface, so it has no MAC of its own to send from.
+			OutputSettings unmatched = new OutputSettings(new IPEndPoint(TestLink.Collector, 2055), TestLink.Device("any"));
 
 			Assert.Equal(device.NetworkInterface.GetPhysicalAddress(), onSubnet.MacAddress);
 			Assert.Equal(TestLink.Device(TestLink.PeerDevice).NetworkInterface.GetPhysicalAddress(), onSubnet.GatewayMacAddress);
 			Assert.Equal(PhysicalAddress.Parse("02-00-00-00-00-FE"), beyond.GatewayMacAddress);
+			Assert.Equal(PhysicalAddress.None, unmatched.MacAddress);
+			Assert.Equal(onSubnet.GatewayMacAddress, unmatched.GatewayMacAddress);
 		}
 	}
 }
