@@ -27,10 +27,17 @@ namespace NetFlowGenerator.Version8
 			// Number of bytes represented in the aggregated flow record
 			FlowGenerator.GetBytes(generator.GenerateValue(generator.ByteCount   )).CopyTo(bytes, recordStart + 8);
 
-			// Start and end uptimes take four bytes each, at offsets 12 and 16. Bytes 20 to 25 are
-			// not written here and keep whatever the buffer holds. The interface index goes at 26
-			// and 27, which ends the 28-byte record.
+			// Start and end uptimes take four bytes each, at offsets 12 and 16. The two system
+			// numbers and the source interface index follow at 20, 22 and 24; the destination
+			// interface index goes at 26 and 27, which ends the 28-byte record.
 			SetUptimeFields(generator, bytes, uptime, recordStart + 12, recordStart + 16);
+
+			// Autonomous system numbers of the source and of the destination
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.SourceSystemNumber)).CopyTo(bytes, recordStart + 20);
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.DestinationSystemNumber)).CopyTo(bytes, recordStart + 22);
+
+			// SNMP index of the flow source interface
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.SourceSnmpInterface)).CopyTo(bytes, recordStart + 24);
 
 			// SNMP index of the flow destination interface
 			FlowGenerator.GetBytes(generator.GenerateValue(generator.DestinationSnmpInterface)).CopyTo(bytes, recordStart + 26);

@@ -27,6 +27,9 @@ namespace NetFlowGenerator.Version8 {
 			bytes[recordStart + 28] = generator.GenerateValue(generator.DestinationMask);
 			bytes[recordStart + 29] = generator.GenerateValue(generator.SourceMask);
 			FlowGenerator.GetBytes(generator.GenerateValue(generator.Padding2)).CopyTo(bytes, recordStart + 30);
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.SourceSystemNumber)).CopyTo(bytes, recordStart + 32);
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.DestinationSystemNumber)).CopyTo(bytes, recordStart + 34);
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.SourceSnmpInterface)).CopyTo(bytes, recordStart + 36);
 			FlowGenerator.GetBytes(generator.GenerateValue(generator.DestinationSnmpInterface)).CopyTo(bytes, recordStart + 38);
 		}
 

@@ -15,7 +15,8 @@ namespace NetFlowGenerator.Version8 {
 
 		/// <summary>
 		/// Fills a 32-byte source-prefix record: counts at 0 to 11, uptimes at 12 and 16, source
-		/// address at 20, mask and padding at 24 and 25, trailing padding at 30.
+		/// address at 20, mask and padding at 24 and 25, system number at 26, interface index at
+		/// 28, trailing padding at 30.
 		/// </summary>
 		public override void CreateRecord(Version8Generator generator, byte[] bytes, uint uptime, int recordStart) {
 			FlowGenerator.GetBytes(generator.GenerateValue(generator.FlowCount)).CopyTo(bytes, recordStart);
@@ -25,6 +26,8 @@ namespace NetFlowGenerator.Version8 {
 			generator.GenerateValue(generator.SourceIp).CopyTo(bytes, recordStart + 20);
 			bytes[recordStart + 24] = generator.GenerateValue(generator.SourceMask);
 			bytes[recordStart + 25] = generator.GenerateValue(generator.Padding1);
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.SourceSystemNumber)).CopyTo(bytes, recordStart + 26);
+			FlowGenerator.GetBytes(generator.GenerateValue(generator.SourceSnmpInterface)).CopyTo(bytes, recordStart + 28);
 			FlowGenerator.GetBytes(generator.GenerateValue(generator.Padding2)).CopyTo(bytes, recordStart + 30);
 		}
 

@@ -19,8 +19,11 @@ namespace NetFlowGenerator.Version8
             FlowGenerator.GetBytes( generator.GenerateValue( generator.PacketCount ) ).CopyTo( bytes, recordStart + 4 );
             FlowGenerator.GetBytes( generator.GenerateValue( generator.ByteCount ) ).CopyTo( bytes, recordStart + 8 );
             SetUptimeFields( generator, bytes, uptime, recordStart + 12, recordStart + 16 );
-            // Nothing is written to offsets 20 to 25, so those bytes keep their existing buffer
-            // contents; the interface index goes at 26.
+            // The two system numbers and the source interface index take 20 to 25; the destination
+            // interface index goes at 26.
+            FlowGenerator.GetBytes( generator.GenerateValue( generator.SourceSystemNumber ) ).CopyTo( bytes, recordStart + 20 );
+            FlowGenerator.GetBytes( generator.GenerateValue( generator.DestinationSystemNumber ) ).CopyTo( bytes, recordStart + 22 );
+            FlowGenerator.GetBytes( generator.GenerateValue( generator.SourceSnmpInterface ) ).CopyTo( bytes, recordStart + 24 );
             FlowGenerator.GetBytes( generator.GenerateValue( generator.DestinationSnmpInterface ) ).CopyTo( bytes, recordStart + 26 );
             // ToS and a padding byte sit at 28 and 29, and the 2-byte padding ends the record at
             // 32.
