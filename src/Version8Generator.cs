@@ -64,7 +64,11 @@ namespace NetFlowGenerator {
 		}
 
 		public override UdpPacket GeneratePacket(NetFlowSimulator simulator) {
-			// An empty scheme list throws here, since index 0 is read before any count check.
+			// Another generator on this thread may have left the shared index past this list's end,
+			// so it starts again at 0. An empty scheme list still throws here, at index 0.
+			if (sm_iCurrentAggregationType >= m_listAggregationSchemes.Count) {
+				sm_iCurrentAggregationType = 0;
+			}
 			AggregationScheme scheme = m_listAggregationSchemes[sm_iCurrentAggregationType];
 
 			//	Get the index of the next aggregation type to generate.
