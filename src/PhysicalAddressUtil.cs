@@ -43,9 +43,11 @@ namespace NetFlowGenerator
 			{
 				
 				Trace.WriteLine(String.Format("SendArp did not get a MAC address. attempting to ping {0}...", ipAddress.ToString()));
-				Ping p = new Ping();
-				PingReply r = p.Send(ipAddress);
-				Trace.WriteLine(String.Format("ping reply = {0}", r.Status));
+				using (Ping p = new Ping())
+				{
+					PingReply r = p.Send(ipAddress);
+					Trace.WriteLine(String.Format("ping reply = {0}", r.Status));
+				}
 				ret = GetMacAddress(ipAddress);
 			}
 

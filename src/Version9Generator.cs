@@ -96,7 +96,10 @@ namespace NetFlowGenerator
 		private XmlDocument LoadFieldDefinitionsFromAssembly()
 		{
 			XmlDocument document = new XmlDocument();
-			document.Load(Assembly.GetExecutingAssembly().GetManifestResourceStream("NetFlowGenerator.Version9FieldDefinitions.xml"));
+			using (Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("NetFlowGenerator.Version9FieldDefinitions.xml"))
+			{
+				document.Load(stream);
+			}
 			return document;
 		}
 
@@ -145,9 +148,10 @@ namespace NetFlowGenerator
 				case FieldDefinition.DataTypeEnum.EngineId:
 				case FieldDefinition.DataTypeEnum.EngineType:
 					// This is the largest value that fits in DefaultLength bytes. For example, a
-					// length of 2 gives 2^16 - 1 = 65535 and a length of 4 gives 4294967295. It is
-					// then clamped to the definition's MaxValue.
-					UInt64 highValue = (UInt64) Math.Pow(2, fieldDefinition.DefaultLength * 8) - 1;
+					// length of 2 gives 2^16 - 1 = 65535 and a length of 4 gives 4294967295; 8 bytes
+					// or more give UInt64.MaxValue, since 2^64 is past UInt64. It is then clamped to
+					// the definition's MaxValue.
+					UInt64 highValue = (fieldDefinition.DefaultLength >= 8) ? UInt64.MaxValue : (UInt64) Math.Pow(2, fieldDefinition.DefaultLength * 8) - 1;
 
 					if (highValue > fieldDefinition.MaxValue)
 						highValue = fieldDefinition.MaxValue;

@@ -150,10 +150,10 @@ namespace NetFlowGenerator.Version9
                 }
                 else if (fieldValue.Field is StringField)
                 {
-                    // Encoded with the system code page; if the encoding is longer than
-                    // FieldLength it overwrites the next field.
+                    // Encoded with the system code page; an encoding longer than FieldLength is
+                    // cut to it, so the next field keeps its bytes.
                     byte[] bytes1 = System.Text.Encoding.Default.GetBytes((string)(fieldValue.Field as StringField).Value);
-                    bytes1.CopyTo(bytes, startPosition);
+                    System.Array.Copy(bytes1, 0, bytes, startPosition, Math.Min(bytes1.Length, fieldValue.Field.FieldLength));
                 }
 
                 // Advances by the declared length whatever was actually copied.
