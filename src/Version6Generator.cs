@@ -44,7 +44,7 @@ namespace NetFlowGenerator
 		public Version6Generator()
 		{ }
 
-		public override System.String Name
+		public override String Name
 		{
 			get
 			{
@@ -55,7 +55,7 @@ namespace NetFlowGenerator
 		/// <summary>
 		/// This always throws, so this generator cannot produce packets.
 		/// </summary>
-		public override global::PacketDotNet.UdpPacket GeneratePacket(NetFlowSimulator simulator)
+		public override PacketDotNet.UdpPacket GeneratePacket(NetFlowSimulator simulator)
 		{
 			throw new ApplicationException("The demo version supports only one NetFlow V5 router.");
 		}

@@ -167,7 +167,7 @@ namespace NetFlowGenerator
 			}
 		}
 
-		public override System.String Name
+		public override String Name
 		{
 			get
 			{
@@ -178,7 +178,7 @@ namespace NetFlowGenerator
 		/// <summary>
 		/// This always throws, so this generator cannot produce packets.
 		/// </summary>
-		public override global::PacketDotNet.UdpPacket GeneratePacket(NetFlowSimulator simulator)
+		public override PacketDotNet.UdpPacket GeneratePacket(NetFlowSimulator simulator)
 		{
 			throw new ApplicationException("The demo version supports only one NetFlow V5 router.");
 		}
