@@ -75,10 +75,10 @@ namespace NetFlowGenerator.Version9
                                 case FieldDefinition.DataTypeEnum.LastFlow:
                                     // Last time is first time plus a random duration, capped at
                                     // now; for example 3800 + 2000 becomes 5000 when now is 5000.
-                                    ulong z = firstTime + simulator.Generator.GenerateValue(numericField.LowValue, numericField.HighValue);
-                                    if (z > nowTime)
-                                        z = nowTime;
-                                    value = z;
+                                    ulong lastTime = firstTime + simulator.Generator.GenerateValue(numericField.LowValue, numericField.HighValue);
+                                    if (lastTime > nowTime)
+                                        lastTime = nowTime;
+                                    value = lastTime;
                                     break;
                                 default:
                                     value = simulator.Generator.GenerateValue(numericField.LowValue, numericField.HighValue);
@@ -127,13 +127,11 @@ namespace NetFlowGenerator.Version9
             {
                 if (fieldValue.Field is IPAddressField)
                 {
-                    byte[] bytes1 = (byte[])fieldValue.Value;
-                    bytes1.CopyTo(bytes, startPosition);
+                    ((byte[])fieldValue.Value).CopyTo(bytes, startPosition);
                 }
                 else if (fieldValue.Field is MacAddressField)
                 {
-                    byte[] abytes = (byte[])fieldValue.Value;
-                    abytes.CopyTo(bytes, startPosition);
+                    ((byte[])fieldValue.Value).CopyTo(bytes, startPosition);
                 }
                 else if (fieldValue.Field is NumericField)
                 {
@@ -152,8 +150,8 @@ namespace NetFlowGenerator.Version9
                 {
                     // Encoded with the system code page; an encoding longer than FieldLength is
                     // cut to it, so the next field keeps its bytes.
-                    byte[] bytes1 = System.Text.Encoding.Default.GetBytes((string)(fieldValue.Field as StringField).Value);
-                    System.Array.Copy(bytes1, 0, bytes, startPosition, Math.Min(bytes1.Length, fieldValue.Field.FieldLength));
+                    byte[] stringBytes = System.Text.Encoding.Default.GetBytes((fieldValue.Field as StringField).Value);
+                    System.Array.Copy(stringBytes, 0, bytes, startPosition, Math.Min(stringBytes.Length, fieldValue.Field.FieldLength));
                 }
 
                 // Advances by the declared length whatever was actually copied.
