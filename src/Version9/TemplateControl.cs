@@ -25,7 +25,7 @@ namespace NetFlowGenerator.Version9
 		/// <summary>
 		/// The controls are stored exactly as passed. Nothing is checked for null.
 		/// </summary>
-		public	TemplateControl(NumericUpDown templateId, TextBox flowsetId, DataGridView fieldGrid, TextBox description, Label fromValueLabel, TextBox rangeStart, Label toLabel, TextBox RangeEnd, NumericUpDown fieldLength)
+		public	TemplateControl(NumericUpDown templateId, TextBox flowsetId, DataGridView fieldGrid, TextBox description, Label fromValueLabel, TextBox rangeStart, Label toLabel, TextBox rangeEnd, NumericUpDown fieldLength)
 		{
 			this.m_nudTemplateId = templateId;
 			this.m_tbFlowsetId = flowsetId;
@@ -34,7 +34,7 @@ namespace NetFlowGenerator.Version9
 			this.m_lblFromValueLabel = fromValueLabel;
 			this.m_tbRangeStart = rangeStart;
 			this.m_lblToLabel = toLabel;
-			this.m_tbRangeEnd = RangeEnd;
+			this.m_tbRangeEnd = rangeEnd;
 			this.m_nudFieldLength = fieldLength;
 		}
 
