@@ -51,8 +51,8 @@ namespace NetFlowGenerator {
 			// be too small for the records.
 			ushort iRecordsSize = (ushort)(24 + 48 * iCount);
 			int iStartOfHeader = 0;
-			int iStartOfCount = iStartOfHeader;
-			int iStartOfFlowSequence = iStartOfHeader + 4;
+			int iStartOfVersion = iStartOfHeader;
+			int iStartOfUptime = iStartOfHeader + 4;
 			// The sampling interval occupies the last two header bytes, ending where the records
 			// begin at offset 24.
 			int iStartOfSamplingInterval = iStartOfHeader + 22;
@@ -62,8 +62,8 @@ namespace NetFlowGenerator {
 			byte[] bytes = new byte[iRecordsSize];
 			// Version goes first, then the record count, so a collector can size the rest of the
 			// header and records.
-			GetBytes(Version).CopyTo(bytes, iStartOfCount);
-			GetBytes(iCount).CopyTo(bytes, iStartOfCount + 2);
+			GetBytes(Version).CopyTo(bytes, iStartOfVersion);
+			GetBytes(iCount).CopyTo(bytes, iStartOfVersion + 2);
 
 			//	Generate all the flow records
 			DateTime dateNow = DateTime.Now;
@@ -71,19 +71,19 @@ namespace NetFlowGenerator {
 			// Uptime is clamped to uint.MaxValue rather than letting the cast wrap after about
 			// 49.7 days of running.
 			uint iUptimeMs = (dUptimeMs > uint.MaxValue) ? uint.MaxValue : (uint)dUptimeMs;
-			GetBytes(iUptimeMs).CopyTo(bytes, iStartOfFlowSequence);
+			GetBytes(iUptimeMs).CopyTo(bytes, iStartOfUptime);
 			TimeSpan timespanNowSinceEpoch = DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1));
 			// Header seconds since 1970 are taken from UTC time, while uptime above is measured
 			// from local DateTime.Now. The nanoseconds are those past the whole second written
 			// before them: the ticks (100 ns each) past that second, times 100.
-			GetBytes(timespanNowSinceEpoch.TotalSeconds).CopyTo(bytes, iStartOfFlowSequence + 4);
-			GetBytes((timespanNowSinceEpoch.Ticks % TimeSpan.TicksPerSecond) * 100).CopyTo(bytes, iStartOfFlowSequence + 8);
+			GetBytes(timespanNowSinceEpoch.TotalSeconds).CopyTo(bytes, iStartOfUptime + 4);
+			GetBytes((timespanNowSinceEpoch.Ticks % TimeSpan.TicksPerSecond) * 100).CopyTo(bytes, iStartOfUptime + 8);
 			// The sequence field carries the total flow count before this packet, so FlowsSeen
 			// must only be advanced after it is written.
-			GetBytes(simulator.FlowsSeen).CopyTo(bytes, iStartOfFlowSequence + 12);
+			GetBytes(simulator.FlowsSeen).CopyTo(bytes, iStartOfUptime + 12);
 			simulator.FlowsSeen += iCount;
-			bytes[iStartOfFlowSequence + 16] = simulator.V5Header.EngineType;
-			bytes[iStartOfFlowSequence + 17] = simulator.V5Header.EngineId;
+			bytes[iStartOfUptime + 16] = simulator.V5Header.EngineType;
+			bytes[iStartOfUptime + 17] = simulator.V5Header.EngineId;
 			byte[] bytesSamplingInterval = GetBytes(simulator.V5Header.SamplingInterval);
 			// Sampling mode is packed into the top two bits of the first sampling-interval byte,
 			// sharing that byte with the interval value.
