@@ -13,19 +13,19 @@ namespace NetFlowGenerator
 	public sealed class FlowGeneratorListItem
 	{
 		private FlowGeneratorVersionListItem	m_liListItem;
-		private NetFlowSimulator				m_fgGenerator	= null;
+		private NetFlowSimulator				m_nfsSimulator	= null;
 		
-		public FlowGeneratorListItem(FlowGeneratorVersionListItem listItem, NetFlowSimulator generator) {
+		public FlowGeneratorListItem(FlowGeneratorVersionListItem listItem, NetFlowSimulator simulator) {
 			m_liListItem	= listItem;
-			m_fgGenerator	= generator;
+			m_nfsSimulator	= simulator;
 		}
 
 		public FlowGeneratorVersionListItem ListItem {
 			get { return m_liListItem; }
 		}
 
-		public NetFlowSimulator Generator {
-			get { return m_fgGenerator; }
+		public NetFlowSimulator Simulator {
+			get { return m_nfsSimulator; }
 		}
 	}
 }

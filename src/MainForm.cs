@@ -67,15 +67,15 @@ namespace NetFlowGenerator {
 
         private void RefreshRow(ListViewItem row) {
             FlowGeneratorListItem router = (FlowGeneratorListItem)row.Tag;
-            row.SubItems[0].Text = router.Generator.IPAddress.ToString();
+            row.SubItems[0].Text = router.Simulator.IPAddress.ToString();
             row.SubItems[1].Text = router.ListItem.VersionString;
-            row.SubItems[2].Text = router.Generator.PacketsSent.ToString();
+            row.SubItems[2].Text = router.Simulator.PacketsSent.ToString();
         }
 
         private void StopRouters() {
             foreach (FlowGeneratorListItem router in Routers) {
-                if (router.Generator.Running) {
-                    router.Generator.Stop();
+                if (router.Simulator.Running) {
+                    router.Simulator.Stop();
                 }
             }
         }
@@ -87,7 +87,7 @@ namespace NetFlowGenerator {
             if (e.PropertyName == "PacketsSent") {
                 this.Invoke(new MethodInvoker(delegate {
                     foreach (ListViewItem row in routers.Items) {
-                        if (((FlowGeneratorListItem)row.Tag).Generator == sender) {
+                        if (((FlowGeneratorListItem)row.Tag).Simulator == sender) {
                             RefreshRow(row);
                         }
                     }
@@ -123,7 +123,7 @@ namespace NetFlowGenerator {
 
         private void removeButton_Click(object sender, EventArgs e) {
             foreach (ListViewItem row in routers.SelectedItems) {
-                NetFlowSimulator simulator = ((FlowGeneratorListItem)row.Tag).Generator;
+                NetFlowSimulator simulator = ((FlowGeneratorListItem)row.Tag).Simulator;
                 if (simulator.Running) {
                     simulator.Stop();
                 }
@@ -178,9 +178,9 @@ namespace NetFlowGenerator {
 
             List<WaitHandle> finished = new List<WaitHandle>();
             foreach (FlowGeneratorListItem router in Routers) {
-                router.Generator.OutputSettings = settings;
-                router.Generator.Start(packets, minutes);
-                finished.Add(router.Generator.Finished);
+                router.Simulator.OutputSettings = settings;
+                router.Simulator.Start(packets, minutes);
+                finished.Add(router.Simulator.Finished);
             }
             startButton.Enabled = false;
 
@@ -205,7 +205,7 @@ namespace NetFlowGenerator {
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e) {
             StopRouters();
-            m_setSettings.Simulators = Routers.Select(router => router.Generator).ToList();
+            m_setSettings.Simulators = Routers.Select(router => router.Simulator).ToList();
             m_setSettings.Version5Generator = (Version5Generator)m_listGenerators[0];
             m_setSettings.Save();
         }
